@@ -1,0 +1,8 @@
+using Shared.ViewModels.Insights;
+
+namespace Shared.API.Insights;
+
+public class GetThemeDetailsResponse
+{
+	public required ResearchInsightDetailsViewModel ResearchInsight { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Shared.API.Project;
+
+public class GenerateProjectFromPromptResponse
+{
+	public required string ProjectId { get; set; }
+}

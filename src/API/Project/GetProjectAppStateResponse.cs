@@ -1,0 +1,8 @@
+using Shared.ViewModels.Project;
+
+namespace Shared.API.Project;
+
+public class GetProjectAppStateResponse
+{
+	public required ProjectAppStateViewModel Project { get; set; }
+}

@@ -1,0 +1,8 @@
+using Shared.ViewModels.Project;
+
+namespace Shared.API.Project;
+
+public class GetProjectResponse : ISingleProjectResponse
+{
+	public required ProjectViewModel Project { get; set; }
+}

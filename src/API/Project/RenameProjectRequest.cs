@@ -1,0 +1,6 @@
+namespace Shared.API.Project;
+
+public class RenameProjectRequest
+{
+	public required string NewName { get; set; }
+}

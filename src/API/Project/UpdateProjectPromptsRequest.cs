@@ -1,0 +1,8 @@
+using Shared.ViewModels.Project;
+
+namespace Shared.API.Project;
+
+public class UpdateProjectPromptsRequest
+{
+	public required UpdateProjectPromptsViewModel Project { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Shared.API.Project;
+
+/// <summary>
+/// Empty body; success is signalled by the call itself.
+/// </summary>
+public class UpdateProjectSharingDetailsResponse { }

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Shared.Enums;
+
+/// <summary>
+/// Members carry no explicit values, so the order fixes their numbers.
+/// </summary>
+public enum UserType {
+    Researcher,
+    Participant,
+    AiModerator
+}

@@ -1,0 +1,22 @@
+using FluentValidation;
+
+namespace Shared.Validators.Project;
+
+/// <summary>
+/// Validator for project generation queries/descriptions
+/// </summary>
+public class GenerationQueryValidator : AbstractValidator<string>
+{
+    /// <summary>
+    /// Applies to a bare string, so any request can reuse it; the limit is 5000 characters, and
+    /// empty or whitespace text is rejected.
+    /// </summary>
+    public GenerationQueryValidator()
+    {
+        RuleFor(query => query)
+            .NotEmpty()
+            .WithMessage("Project description is required.")
+            .MaximumLength(5000)
+            .WithMessage($"Project description cannot exceed {5000} characters.");
+    }
+}
