@@ -6,5 +6,6 @@ namespace Shared.Enums;
 public enum BackgroundJobType {
     Unknown,
     CustomInsights,
-    AiGeneratedThemes
+    AiGeneratedThemes,
+    AiGeneratedThemesV2
 }

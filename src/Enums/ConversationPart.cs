@@ -13,4 +13,8 @@ public enum ConversationPart {
     InterviewStyleFollowUp = 6,
     InterviewStyleFollowUpResponse = 7,
     MovingOn = 8,
+    Prompt1 = 9,
+    FollowUp1 = 10,
+    Prompt3 = 11,
+    FollowUp3 = 12,
 }

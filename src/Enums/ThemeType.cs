@@ -9,5 +9,7 @@ public enum ThemeType {
     [Display(Name = "AI-Generated Themes")]
     AiGenerated,
     [Display(Name = "Custom Insights")]
-    Custom
+    Custom,
+    Prompt,
+    Reflection
 }

@@ -1,4 +1,5 @@
 using Humanizer;
+using Shared.Constants;
 using Shared.Enums;
 
 namespace Shared.Extensions;
@@ -188,8 +189,8 @@ public static class Selectors
 		/// </summary>
 		private static string GetInstructionSelector(string title) => title switch
 		{
-			InstructionsTitles.FollowUpInstructions => "followup",
-			InstructionsTitles.PreInstructions => "initial",
+			ProjectConstants.InstructionsTitles.FollowUp => "followup",
+			ProjectConstants.InstructionsTitles.Initial => "initial",
 			_ => throw new ArgumentException($"{title} is not a valid title in InstructionsTitles. Did you recently add a new one?")
 		};
 

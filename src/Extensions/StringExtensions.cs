@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.WebUtilities;
 using Microsoft.Extensions.Logging;
 using Shared.Enums;
-using Shared.Models.Prompts.PromptGeneration;
 
 namespace Shared.Extensions;
 

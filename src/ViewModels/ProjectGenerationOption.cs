@@ -1,4 +1,4 @@
-using static Shared.API.Project;
+using Shared.API.Project;
 
 namespace Shared.ViewModels;
 

@@ -12,7 +12,7 @@ public class ProjectRedirectURLViewModel
     public required InterviewStatus InterviewStatus { get; set; }
     
     /// <summary>
-    /// Empty collection by default, so Metadata is never null unless set so.
+    /// Empty metadata by default, so Metadata is never null unless set so.
     /// </summary>
-    public ProjectRedirectUrlMetadata Metadata { get; set; } = [];
+    public ProjectRedirectUrlMetadata Metadata { get; set; } = new();
 }

@@ -140,7 +140,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
                 {
                     RuleFor(prompt => prompt.Text)
                             .NotEmpty()
-                                .WithMessage(prompt => $"{(prompt.Type == Enums.PromptType.Write ? "Instructions" : "Question")} cannot be empty.")
+                                .WithMessage(prompt => $"{(prompt.Type == Enums.PromptType.Instructions ? "Instructions" : "Question")} cannot be empty.")
                             .MaximumLength(5000)
                                 .WithMessage("Text cannot exceed 5000 characters.");
                 });
