@@ -28,7 +28,7 @@ public static class EnumExtensions
             // order because OrderBy is stable.
             return fieldInfo
                 ?.GetCustomAttribute<DisplayAttribute>()
-                ?.Order ?? int.MaxValue;
+                ?.GetOrder() ?? int.MaxValue;
         });
 
     /// <summary>
