@@ -92,7 +92,8 @@ public class PromptTests
         var errors = Errors(prompts);
 
         Assert.Contains("Instructions cannot be empty.", errors);
-        Assert.Contains("InitialInstructions may not be supplied.", errors);
+        // Once for a type without instructions, once for text sent with the flag off.
+        Assert.Equal(2, errors.Count(e => e == "InitialInstructions may not be supplied."));
         Assert.Contains("Option value must be greater than 0.", errors);
         Assert.Contains("Text may not be supplied.", errors);
         Assert.Contains("Field \"Sub-Topics\" exceeds the maximum length of 5000 characters.", errors);
