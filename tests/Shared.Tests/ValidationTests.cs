@@ -22,13 +22,14 @@ public class ValidationTests
     public void Research_queries_need_a_directive_valid_bounds_and_unique_tags()
     {
         Assert.Empty(QueryErrors(new() { InsightType = InsightType.Range, Input = "Rate it", LowerBounds = 0, UpperBounds = 10 }));
+        Assert.Empty(QueryErrors(new() { InsightType = InsightType.Range, Input = "Rate it", UpperBounds = 10 }));
         Assert.Empty(QueryErrors(new() { InsightType = InsightType.Theme, Input = "Themes" }));
         Assert.Empty(QueryErrors(new() { InsightType = InsightType.Tag, Input = "Tag it", Tags = [new() { Text = "a" }, new() { Text = "b" }] }));
 
         Assert.Equal(["Research query needs a directive."], QueryErrors(new() { InsightType = InsightType.Theme }));
         Assert.Equal(["Lower bound must be a non-negative number.", "Upper bound must be greater than -1"],
             QueryErrors(new() { InsightType = InsightType.Range, Input = "x", LowerBounds = -1, UpperBounds = -2 }));
-        Assert.Contains("Upper bound must be a positive number.", QueryErrors(new() { InsightType = InsightType.Range, Input = "x", UpperBounds = 0 }));
+        Assert.Equal(["Upper bound must be a positive number."], QueryErrors(new() { InsightType = InsightType.Range, Input = "x", UpperBounds = 0 }));
         Assert.Equal(["Upper bound must be greater than 5"], QueryErrors(new() { InsightType = InsightType.Range, Input = "x", LowerBounds = 5, UpperBounds = 5 }));
         Assert.Equal(["Research query must contain at least one tag."], QueryErrors(new() { InsightType = InsightType.Tag, Input = "x" }));
         Assert.Equal(["Research query must contain unique tags."],

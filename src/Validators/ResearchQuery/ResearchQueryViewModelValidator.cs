@@ -14,7 +14,7 @@ public class ResearchQueryViewModelValidator : AbstractValidator<CreateResearchQ
 
         // The bound rules below apply only to Range insights.
         RuleFor(vm => vm.LowerBounds)
-            .Must(lowerBounds => lowerBounds >= 0)
+            .Must(lowerBounds => lowerBounds is null or >= 0)
             .When(vm => vm.InsightType == InsightType.Range)
             .WithMessage("Lower bound must be a non-negative number.");
 
