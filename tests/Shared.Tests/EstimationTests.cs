@@ -73,6 +73,8 @@ public class EstimationTests
         Assert.Equal(69, estimator.ParticipantPercentage(Prompts, "p2", messages, InterviewStatus.InProgress));
         // A current select prompt counts in full: (110 + 30) / 160.
         Assert.Equal(88, estimator.ParticipantPercentage(Prompts, "p2", [.. messages, Message("p2", Sender.System)], InterviewStatus.InProgress));
+        // An interview in progress with no messages yet has made no progress.
+        Assert.Equal(0, estimator.ParticipantPercentage(Prompts, "p0", [], InterviewStatus.InProgress));
     }
 
     [Fact]

@@ -63,9 +63,9 @@ public class TimeEstimator : ITimeEstimator
         //time taken to answer completed prompts
         var elapsedTime = Estimate(estimatablePrompts.Take(completedPrompts), false).TotalSeconds;
 
-        // Last throws on an empty message list. When the latest message belongs to another prompt,
-        // only the finished prompts count.
-        if (messagesList.Last().PromptId != currentPromptId || !currentPromptType.HasValue)
+        // When there is no message yet, or the latest message belongs to another prompt, only the
+        // finished prompts count.
+        if (messagesList.LastOrDefault()?.PromptId != currentPromptId || !currentPromptType.HasValue)
         {
             return (int)Math.Round(elapsedTime / totalTime * 100);
         }
