@@ -87,6 +87,7 @@ public class PromptTests
         prompts[2].Options[0].Value = 0;
         prompts[3].Text = "text";
         prompts[3].InterviewPromptFields.Add(Field(Titles.SubTopics, new string('a', 5001), 2));
+        prompts[3].InterviewPromptFields.Add(Field(Titles.StudyContext, null!, 3));
         prompts[5].Type = (PromptType)42;
 
         var errors = Errors(prompts);

@@ -28,10 +28,10 @@ public class CreateOrUpdateInterviewPromptFieldViewModelValidator
                     .When(pf => GetConstants(pf).IsRequired)
                     .WithMessage(pf => IsRequiredErrorMessage(pf.Label));
 
-                // This length check runs whether or not the field is required. An empty Text
-                // passes it.
+                // This length check runs whether or not the field is required. An empty or null
+                // Text passes it.
                 RuleFor(promptField => promptField)
-                    .Must(pf => pf.Text.Length <= GetConstants(pf).MaxLength)
+                    .Must(pf => (pf.Text?.Length ?? 0) <= GetConstants(pf).MaxLength)
                     .WithMessage(pf => MaxLengthExceededErrorMessage(pf.Label, GetConstants(pf).MaxLength));
             });
     }
