@@ -100,9 +100,8 @@ public static class StringExtensions
         if (!string.IsNullOrWhiteSpace(s))
         {
             var ndx = getEndIndexMethod();
-            // A match at index 0 returns the whole string, not an empty one; e.g.
-            // "/a".GetUntilOrEmpty("/") gives "/a".
-            return ndx > 0 ? s[..ndx] : s;
+            // Without a match the whole string is returned; a match at index 0 gives an empty one.
+            return ndx >= 0 ? s[..ndx] : s;
         }
 
         return string.Empty;

@@ -17,7 +17,7 @@ public class TextTests
         Assert.Equal("\"q\"", "q".DoubleQuote());
         Assert.Equal("a/b", "a/b/c".GetUntilLastOrEmpty("/"));
         Assert.Equal("a", "a/b/c".GetUntilOrEmpty("/"));
-        Assert.Equal("/a", "/a".GetUntilOrEmpty("/"));
+        Assert.Equal("", "/a".GetUntilOrEmpty("/"));
         Assert.Equal("", " ".GetUntilOrEmpty("/"));
         Assert.Equal("a b c", "a\nb\r\nc".ReplaceLineEndingsForLogs());
         Assert.True("""{"a":1}""".TryParseJson(out var document));

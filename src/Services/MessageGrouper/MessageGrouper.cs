@@ -81,7 +81,7 @@ public class MessageGrouper : IMessageGrouper
         }
 
         // Looks ahead by numMessagesBeforeQuote. With 2, a quote at index 7 closes the group
-        // before index 5, so indices 5 and 6 go with the quote.
+        // before index 5, so indices 5 and 6 go with the quote, unless one of them is a quote too.
         if (SucceedingMessageIsQuote(currMessageIndex, messages, quoteMessageIds))
         {
             return true;
@@ -98,13 +98,18 @@ public class MessageGrouper : IMessageGrouper
     }
 
     /// <summary>
-    /// With 0, this checks the current message itself, so a quote always starts a new group.
+    /// With 0, this checks the current message itself, so a quote always starts a new group. A quote
+    /// nearer than that keeps the group open, so it is not split from its own context.
     /// </summary>
     private bool SucceedingMessageIsQuote(
         int currMessageIndex, IEnumerable<MessageV2ViewModel> messages, IReadOnlySet<string> quoteMessageIds) =>
         messages
             .Skip(currMessageIndex + _numMessagesBeforeQuote)
             .Take(1)
+            .Any(m => quoteMessageIds.Contains(m.MessageV2Id))
+        && !messages
+            .Skip(currMessageIndex)
+            .Take(_numMessagesBeforeQuote)
             .Any(m => quoteMessageIds.Contains(m.MessageV2Id));
 
     /// <summary>
