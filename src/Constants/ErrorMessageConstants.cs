@@ -25,10 +25,10 @@ public static class ErrorMessageConstants
         public const string CannotEditProjectWithSessions = "Cannot update prompts for a project that has regular sessions.";
         /// <summary>
         /// static readonly rather than const, because a const interpolated string may only hold
-        /// string constants and 2 is an int. The text is "At least 2 options are required for this
-        /// question type."
+        /// string constants and MinimumOptionCount is an int. The text is "At least 2 options are
+        /// required for this question type."
         /// </summary>
-        public static readonly string NotEnoughOptions = $"At least {2} options are required for this question type.";
+        public static readonly string NotEnoughOptions = $"At least {ProjectConstants.MinimumOptionCount} options are required for this question type.";
     }
 
     public static class ProjectRedirectUrl

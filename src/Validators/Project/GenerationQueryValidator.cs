@@ -1,4 +1,5 @@
 using FluentValidation;
+using Shared.Constants;
 
 namespace Shared.Validators.Project;
 
@@ -16,7 +17,7 @@ public class GenerationQueryValidator : AbstractValidator<string>
         RuleFor(query => query)
             .NotEmpty()
             .WithMessage("Project description is required.")
-            .MaximumLength(5000)
-            .WithMessage($"Project description cannot exceed {5000} characters.");
+            .MaximumLength(Constraints._5000)
+            .WithMessage($"Project description cannot exceed {Constraints._5000} characters.");
     }
 }

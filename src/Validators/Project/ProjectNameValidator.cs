@@ -1,4 +1,5 @@
 using FluentValidation;
+using Shared.Constants;
 
 namespace Shared.Validators.Project;
 
@@ -13,7 +14,7 @@ public class ProjectNameValidator : AbstractValidator<string>
         RuleFor(name => name)
             .NotEmpty()
             .WithMessage("Project name is required.")
-            .MaximumLength(50)
-            .WithMessage($"Project name cannot exceed {50} characters.");
+            .MaximumLength(Constraints._50)
+            .WithMessage($"Project name cannot exceed {Constraints._50} characters.");
     }
 }

@@ -1,4 +1,5 @@
 using FluentValidation;
+using Shared.Constants;
 using Shared.ViewModels.Prompt;
 
 namespace Shared.Validators.Prompt;
@@ -12,8 +13,8 @@ public class CreateOrUpdateOptionViewModelValidator : AbstractValidator<CreateOr
         RuleFor(option => option.Text)
             .NotEmpty()
             .WithMessage("Option cannot be empty.")
-            .MaximumLength(100)
-            .WithMessage($"Option text cannot exceed {100} characters.");
+            .MaximumLength(Constraints._100)
+            .WithMessage($"Option text cannot exceed {Constraints._100} characters.");
 
         // Zero and negative values are rejected.
         RuleFor(option => option.Value)

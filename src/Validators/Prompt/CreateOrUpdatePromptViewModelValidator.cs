@@ -38,7 +38,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
                                 .NotEmpty()
                                     .When(prompt => prompt.HasInitialInstructions)
                                         .WithMessage("Pre-instructions must be provided if the Engage option is turned on.")
-                                .MaximumLength(5000)
+                                .MaximumLength(ProjectConstants.Validation.InitialInstructionsMaxLength)
                                     .WithMessage("Pre-instructions cannot exceed 5000 characters.");
                         })
                     .Otherwise(() =>
@@ -60,7 +60,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
                                 .NotEmpty()
                                     .When(prompt => prompt.HasFollowUpInstructions)
                                         .WithMessage("Follow-up instructions must be provided if the Engage option is turned on.")
-                                .MaximumLength(5000)
+                                .MaximumLength(ProjectConstants.Validation.FollowUpInstructionsMaxLength)
                                     .WithMessage("Follow-up instructions cannot exceed 5000 characters.");
                         })
                     .Otherwise(() =>
@@ -77,7 +77,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
         // For Select, at least two options are required. This and the later option rules are
         // skipped for every other type.
         RuleFor(prompt => prompt.Options)
-            .Must(options => options.Count >= 2)
+            .Must(options => options.Count >= ProjectConstants.MinimumOptionCount)
                 .When(prompt => prompt.Type == Enums.PromptType.Select)
                     .WithMessage(ErrorMessageConstants.Prompts.NotEnoughOptions);
 
@@ -141,7 +141,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
                     RuleFor(prompt => prompt.Text)
                             .NotEmpty()
                                 .WithMessage(prompt => $"{(prompt.Type == Enums.PromptType.Instructions ? "Instructions" : "Question")} cannot be empty.")
-                            .MaximumLength(5000)
+                            .MaximumLength(ProjectConstants.Validation.PromptTextMaxLength)
                                 .WithMessage("Text cannot exceed 5000 characters.");
                 });
 
@@ -151,7 +151,7 @@ public class CreateOrUpdatePromptViewModelValidator : AbstractValidator<CreateOr
                 () =>
                 {
                     RuleFor(prompt => prompt.Caption)
-                            .MaximumLength(5000)
+                            .MaximumLength(ProjectConstants.Validation.ImageCaptionMaxLength)
                                 .WithMessage("Caption cannot exceed 5000 characters.");
                     RuleFor(prompt => prompt.EngageFileId)
                             .NotEmpty()
