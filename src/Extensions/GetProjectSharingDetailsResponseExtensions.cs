@@ -97,13 +97,12 @@ namespace Shared.Extensions
         /// </summary>
         public static IEnumerable<string> GetRequiredParameters(this GetProjectSharingDetailsResponse response, SupplierName supplierName)
         {
-            var parameters = response.SupplierViewModels[supplierName]
+            return response.SupplierViewModels[supplierName]
                 .ProjectRedirectURLViewModels.SelectMany(pm => pm.Metadata.OtherRequiredParameterNames)
                 .Append(response.SupplierViewModels[supplierName].ParticipantIdParameterName)
                 .Where(parameter => parameter != Empty)
-                .Distinct();
-
-            return parameters.ToList();
+                .Distinct()
+                .ToList();
         }
 
         public static void EnableSupplier(this GetProjectSharingDetailsResponse response, SupplierName name)

@@ -7,13 +7,11 @@ public static class PromptTypeExtensions
 {
     public static bool IsPromptWithText(this PromptType promptType)
     {
-        var isPromptWithText = promptType switch
+        return promptType switch
         {
             PromptType.Instructions or PromptType.OpenEnded or PromptType.Select => true,
             _ => false
         };
-
-        return isPromptWithText;
     }
 
     /// <summary>
@@ -21,7 +19,7 @@ public static class PromptTypeExtensions
     /// </summary>
     public static TextToSpeechSetting DefaultTextToSpeechSetting(this PromptType promptType)
     {
-        var textToSpeechSetting = promptType switch
+        return promptType switch
         {
             PromptType.Instructions => TextToSpeechSetting.Off,
             PromptType.OpenEnded => TextToSpeechSetting.On,
@@ -30,8 +28,6 @@ public static class PromptTypeExtensions
             PromptType.UnstructuredInterview => TextToSpeechSetting.On,
             _ => TextToSpeechSetting.Off
         };
-
-        return textToSpeechSetting;
     }
 
     /// <summary>
@@ -40,7 +36,7 @@ public static class PromptTypeExtensions
     /// </summary>
     public static bool SupportsFollowUpInstructions(this PromptType promptType)
     {
-        var supportsFollowUpInstructions = promptType switch
+        return promptType switch
         {
             PromptType.Instructions => false,
             PromptType.OpenEnded => true,
@@ -49,13 +45,11 @@ public static class PromptTypeExtensions
             PromptType.Image => false,
             _ => throw new ArgumentOutOfRangeException(nameof(promptType), promptType, $"PromptType: {promptType.Humanize()} not registered.")
         };
-
-        return supportsFollowUpInstructions;
     }
 
     public static bool SupportsInitialInstructions(this PromptType promptType)
     {
-        var supportsInitialInstructions = promptType switch
+        return promptType switch
         {
             PromptType.Instructions => false,
             PromptType.OpenEnded => true,
@@ -64,7 +58,5 @@ public static class PromptTypeExtensions
             PromptType.Image => false,
             _ => throw new ArgumentOutOfRangeException(nameof(promptType), promptType, $"PromptType: {promptType.Humanize()} not registered.")
         };
-
-        return supportsInitialInstructions;
     }
 }
